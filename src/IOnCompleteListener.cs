@@ -31,7 +31,7 @@ namespace Xamarin.Google.Android.Play.Core.Tasks
         /// Called by the runtime when a Java object must be surfaced as IOnCompleteListener;
         /// transfer decides whether this wrapper takes over the JNI reference or only borrows it.
         /// </summary>
-        public IOnCompleteListenerInvoker (IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base (handle, transfer)
+        public IOnCompleteListenerInvoker (IntPtr handle, global::Android.Runtime.JniHandleOwnership transfer) : base (handle, transfer)
         {
         }
 

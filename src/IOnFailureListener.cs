@@ -29,7 +29,7 @@ namespace Xamarin.Google.Android.Play.Core.Tasks
         /// <summary>
         /// transfer states whether the handle's JNI reference now belongs to this wrapper.
         /// </summary>
-        public IOnFailureListenerInvoker (IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base (handle, transfer)
+        public IOnFailureListenerInvoker (IntPtr handle, global::Android.Runtime.JniHandleOwnership transfer) : base (handle, transfer)
         {
         }
 

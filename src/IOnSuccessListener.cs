@@ -28,7 +28,7 @@ namespace Xamarin.Google.Android.Play.Core.Tasks
         /// <summary>
         /// transfer tells whether this wrapper takes over the JNI reference it is given.
         /// </summary>
-        public IOnSuccessListenerInvoker (IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base (handle, transfer)
+        public IOnSuccessListenerInvoker (IntPtr handle, global::Android.Runtime.JniHandleOwnership transfer) : base (handle, transfer)
         {
         }
 
